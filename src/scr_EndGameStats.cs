@@ -21,8 +21,8 @@ public class scr_EndGameStats : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		// The rank is taken from the level stored on the previous frame, before _Level is
-		// refreshed below.
+		_Level = scr__GameMaster.mazeLevel;
+		// The rank belongs to the level shown beside it.
 		rank = getPlayerRank(_Level);
 
 		if (scr__GameMaster.isNewHighScore){
@@ -32,7 +32,6 @@ public class scr_EndGameStats : MonoBehaviour {
 			newHighScore = string.Empty;
 		}
 
-		_Level = scr__GameMaster.mazeLevel;
 		// Example: level 12 with a new high score shows "LEVEL : 12   New HighScore!" and "RANK:
 		// Adept" on the next line.
 		endGameStatus.text = "LEVEL : " + _Level.ToString() + newHighScore + "\nRANK: " + rank;
