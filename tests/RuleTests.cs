@@ -14,10 +14,11 @@ public class RuleTests : GameTest {
 		Assert.True(scr__GameMaster.isNewHighScore);
 		Run("set mazeLevel 2", "set totalGames 2", "set isNewHighScore false", "DataManager Save");
 		Assert.False(scr__GameMaster.isNewHighScore);
+		Run("set mazeLevel 6", "set totalGames 3", "DataManager Save");
 		Enter();
 		scr_DataManager data = Get<scr_DataManager>("DataManager");
-		Assert.Equal(4f, data.bestLevel);
-		Assert.Equal(3f, data.averageLevel);
+		Assert.Equal(6f, data.bestLevel);
+		Assert.Equal(4f, data.averageLevel);
 		Assert.Equal(8f, data.bestLevel_Hexo);
 		Assert.Equal(1, data.totalGames_Hexo);
 	}
