@@ -88,14 +88,13 @@ public class scr_GravityChanger : MonoBehaviour {
 
         getXYComponent();
 
-        // The components are not unit length off the axes: direction 3 gives (0.5, 0.5), so only
-        // about 0.71 of 9.81.
+        // The components are unit length, so every direction pulls with the full 9.81.
         Physics2D.gravity = new Vector2(gravX * gravitationalAcc,gravY * gravitationalAcc);
     }
 
     /// <summary>
-    /// Each step moves 0.25 between x and y; any value outside 1..16 leaves the last components in
-    /// place.
+    /// Each step turns 22.5 degrees on the unit circle; any value outside 1..16 leaves the last
+    /// components in place.
     /// </summary>
     private void getXYComponent()
     {
@@ -106,64 +105,64 @@ public class scr_GravityChanger : MonoBehaviour {
                 gravY = 1f;
                 break;
             case 2:
-                gravX = .25f;
-                gravY = .75f;
+                gravX = .3827f;
+                gravY = .9239f;
                 break;
             case 3:
-                gravX = .5f;
-                gravY = .5f;
+                gravX = .7071f;
+                gravY = .7071f;
                 break;
             case 4:
-                gravX = .75f;
-                gravY = .25f;
+                gravX = .9239f;
+                gravY = .3827f;
                 break;
             case 5:
                 gravX = 1f;
                 gravY = 0f;
                 break;
             case 6:
-                gravX = .75f;
-                gravY = -.25f;
+                gravX = .9239f;
+                gravY = -.3827f;
                 break;
             case 7:
-                gravX = .5f;
-                gravY = -.5f;
+                gravX = .7071f;
+                gravY = -.7071f;
                 break;
             case 8:
-                gravX = .25f;
-                gravY = -.75f;
+                gravX = .3827f;
+                gravY = -.9239f;
                 break;
             case 9:
                 gravX = 0f;
                 gravY = -1f;
                 break;
             case 10:
-                gravX = -.25f;
-                gravY = -.75f;
+                gravX = -.3827f;
+                gravY = -.9239f;
                 break;
             case 11:
-                gravX = -.5f;
-                gravY = -.5f;
+                gravX = -.7071f;
+                gravY = -.7071f;
                 break;
             case 12:
-                gravX = -.75f;
-                gravY = -.25f;
+                gravX = -.9239f;
+                gravY = -.3827f;
                 break;
             case 13:
                 gravX = -1f;
                 gravY = 0f;
                 break;
             case 14:
-                gravX = -.75f;
-                gravY = .25f;
+                gravX = -.9239f;
+                gravY = .3827f;
                 break;
             case 15:
-                gravX = -.5f;
-                gravY = .5f;
+                gravX = -.7071f;
+                gravY = .7071f;
                 break;
             case 16:
-                gravX = -.25f;
-                gravY = .75f;
+                gravX = -.3827f;
+                gravY = .9239f;
                 break;
 
         }

@@ -55,7 +55,7 @@ public class JobTests : GameTest {
 		Run("wait 0.1");
 		Assert.Equal("(0, -9.81)", Physics2D.gravity.ToString());
 		Run("key E");
-		Assert.Equal("(-2.45, -7.36)", Physics2D.gravity.ToString());
+		Assert.Equal("(-3.75, -9.06)", Physics2D.gravity.ToString());
 		Run("key", "GravityChanger getMobileInput 1");
 		Assert.Equal("(0, -9.81)", Physics2D.gravity.ToString());
 		Run("GravityChanger getMobileInput 0", "wait 0.2");
