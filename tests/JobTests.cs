@@ -1,4 +1,4 @@
-// One test for each job of the game, in the order of ../shared/jobs.md.
+// One test for each thing the game does, from the splash screen to the credits.
 using System.IO;
 using System.Linq;
 using UnityEngine;
